@@ -4,7 +4,7 @@ using Poly2Tri;
 public class PathDefination : MonoBehaviour {
 
 
-	Transform[] points;
+	public Transform[] points;
 
 
 	void OnDrawGizmos()

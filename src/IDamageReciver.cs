@@ -1,0 +1,3 @@
+public interface IDamageReciver<T> {
+	void Damage (T damage);
+}
