@@ -12,7 +12,7 @@ public class RPGLuncher : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		StartCoroutine ("FireWihtDelay");
+		StartCoroutine ("FireWithDelay");
 		_as = GetComponent<AudioSource> ();
 	}
 	float[] timer = new float[]{15, 20, 18};
@@ -24,7 +24,7 @@ public class RPGLuncher : MonoBehaviour {
 	}
 
 
-	IEnumerator FireWihtDelay()
+	IEnumerator FireWithDelay()
 	{
 		while (true) 
 		{ 
@@ -43,6 +43,6 @@ public class RPGLuncher : MonoBehaviour {
 
 	void OnDisable()
 	{
-		StopCoroutine ("FireWihtDelay");
+		StopCoroutine ("FireWithDelay");
 	}
 }
