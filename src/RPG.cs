@@ -10,7 +10,7 @@ public class RPG : MonoBehaviour {
 		transform.position = position;
 	}
 
-	public void setTarger (Transform _target)
+	public void setTarget (Transform _target)
 	{
 		target = _target;
 	}

@@ -35,7 +35,7 @@ public class RPGLuncher : MonoBehaviour {
 			// Integer Random.Range excludes 3, so the index stays 0 to 2.
 			yield return new WaitForSeconds (timer [Random.Range (0, 3)]);
 			_rpg.setInitialPosition (startPosition.position);
-			_rpg.setTarger (target);
+			_rpg.setTarget (target);
 			_rpg.fire ();
 			_as.PlayOneShot (_missileSound);
 		}
