@@ -24,15 +24,15 @@ public class UIController : Buttons
 		// scene.
 		AudioListener.volume = 1;
 		isPaused = false;
-		setHastableIn ();
-		setHastableOut ();
+		setHashtableIn ();
+		setHashtableOut ();
 		// Removed in OnDisable, which Reset also calls before base.Reset.
 		GameEvents.GameNotification += HandleGameEventsGameNotification;
 			Admanager.showBanner ();
 		Debug.Log ("Register UiEvents");
 	}
 
-	void setHastableIn()
+	void setHashtableIn()
 	{
 		htIn = new Hashtable();
 		htIn.Add("x", 0);
@@ -42,7 +42,7 @@ public class UIController : Buttons
 		htIn.Add ("easetype", iTween.EaseType.easeOutBack);
 	}
 
-	void setHastableOut ()
+	void setHashtableOut ()
 	{
 		htOut = new Hashtable ();
 		// Slides the panel back to x 10; the in animation brings it to x 0.
